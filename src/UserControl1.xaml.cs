@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Windows.Controls;
 using Infragistics.Windows.DataPresenter.Events;
 using Infragistics.Windows.DataPresenter;
@@ -22,18 +23,16 @@ namespace Infragistics_xamDataGrid_Problem
 
         private void idgv_Loaded(object sender, RoutedEventArgs e)
         {
-            // DateTime.Parse uses the current culture, so "01/03/2008" may read as 3 January or 1
-            // March.
             Policies.Add(new Policy("Insured Name 1 - Line 1",
-                                    DateTime.Parse("01/01/2009"),
+                                    DateTime.Parse("01/01/2009", CultureInfo.InvariantCulture),
                                     1000000));
 
             Policies.Add(new Policy("Insured Name 2 - Line 1",
-                                    DateTime.Parse("01/03/2008"),
+                                    DateTime.Parse("01/03/2008", CultureInfo.InvariantCulture),
                                     1035));
             
             Policies.Add(new Policy("Insured Name 3 - Line 1",
-                                    DateTime.Parse("01/02/2007"),
+                                    DateTime.Parse("01/02/2007", CultureInfo.InvariantCulture),
                                     1087));
 
             idgv.DataSource = Policies;
