@@ -52,7 +52,7 @@ namespace Infragistics_xamDataGrid_Problem
             this.RestoreSettings();
         }
 
-        private void igdv_FieldPositionChanged(object sender, FieldPositionChangedEventArgs e)
+        private void idgv_FieldPositionChanged(object sender, FieldPositionChangedEventArgs e)
         {
             // Saves on every column move, so the stored layout always matches the last
             // arrangement.
