@@ -73,7 +73,7 @@ namespace Infragistics_xamDataGrid_Problem
                 {
                     // If reloading the default here also throws, that exception is not caught and
                     // leaves this handler.
-                    this.idgv.LoadCustomizations(Properties.Settings.Default.GridConfiguration.ToString());
+                    this.idgv.LoadCustomizations(Properties.Settings.Default.GridConfiguration);
                 }
                 catch (Exception)
                 {
